@@ -8,7 +8,7 @@ public static class Program
 {
     const BindingFlags Pressable = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 
-    static readonly string[] animated =
+    public static readonly string[] animated =
     {
         "play", "logo", "vsGrumpy", "vsFriend", "?", "Toggle_Sound_btn", "Toggle_Music_btn", "howto",
         "InstPanel", "fermer", "MusicPanel", "fermerMusic",

@@ -32,6 +32,7 @@ public class AdmobManager : MonoBehaviour {
     private void RequestFull()
     {
         string idFull = "YOUR_INTERSTITIAL_AD_UNIT_ID";
+        fullAdmob?.Destroy();
         fullAdmob = new InterstitialAd(idFull);
         AdRequest request = new AdRequest.Builder().Build();
         fullAdmob.LoadAd(request);

@@ -65,5 +65,10 @@ namespace GoogleMobileAds.Api
             loaded = false;
             Console.WriteLine($"Interstitial {id} shown");
         }
+
+        public void Destroy()
+        {
+            Console.WriteLine($"Interstitial {id} destroyed");
+        }
     }
 }

@@ -7,8 +7,7 @@ public class GameTests
 {
     const string Interstitial = "Interstitial YOUR_INTERSTITIAL_AD_UNIT_ID";
     const string Banner = "Banner YOUR_BANNER_AD_UNIT_ID SmartBanner at Bottom";
-    static readonly string[] shownAndRequested = { $"{Interstitial} shown", $"{Interstitial} loaded" };
-    static readonly string[] menu = { "play", "logo", "vsGrumpy", "vsFriend", "?", "Toggle_Sound_btn", "Toggle_Music_btn", "howto" };
+    static readonly string[] shownAndRequested = { $"{Interstitial} shown", $"{Interstitial} destroyed", $"{Interstitial} loaded" };
     readonly StringWriter output = new StringWriter();
 
     public GameTests()
@@ -59,8 +58,8 @@ public class GameTests
     public void GoChapitreMovesTheMenuOutAndBackToMainMenuBringsItBack()
     {
         var (_, ui) = Program.LoadScene();
-        Assert.Equal(menu.Select(name => $"{name}: go = True"), Run(ui.GoChapitre));
-        Assert.Equal(menu.Select(name => $"{name}: go = False"), Run(ui.BackToMainMenu));
+        Assert.Equal(Program.animated.Take(8).Select(name => $"{name}: go = True"), Run(ui.GoChapitre));
+        Assert.Equal(Program.animated.Take(8).Select(name => $"{name}: go = False"), Run(ui.BackToMainMenu));
     }
 
     [Theory]
